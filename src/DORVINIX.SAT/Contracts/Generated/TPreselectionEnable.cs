@@ -1,0 +1,6 @@
+namespace DORVINIX.SAT.FittingHIDBInterfaces.Generated {
+    public enum TPreselectionEnable {
+        PreselectionEnable_Disable,
+        PreselectionEnable_Enable,
+    }
+}

@@ -1,0 +1,6 @@
+namespace DORVINIX.SAT.FittingHIDBInterfaces.Generated {
+    public enum TProgramControlRemote {
+        ProgramControlRemote_none,
+        ProgramControlRemote_exists,
+    }
+}

@@ -1,0 +1,6 @@
+namespace DORVINIX.SAT.FittingHIDBInterfaces.Generated {
+    public enum TSingleDirMic {
+        SingleDirMic_NotAvailable,
+        SingleDirMic_Available,
+    }
+}

@@ -1,0 +1,6 @@
+namespace DORVINIX.SAT.FittingHIDBInterfaces.Generated {
+    public enum TSoundBalanceAvailable {
+        SoundBalanceAvailable_disable,
+        SoundBalanceAvailable_enable,
+    }
+}

@@ -1,0 +1,6 @@
+namespace DORVINIX.SAT.FittingHIDBInterfaces.Generated {
+    public enum TSuperPowerHI {
+        SuperPowerHI_NoSuperPower,
+        SuperPowerHI_SuperPower,
+    }
+}

@@ -1,0 +1,6 @@
+namespace DORVINIX.SAT.FittingHIDBInterfaces.Generated {
+    public enum TTeleCareAvailable {
+        TeleCareAvailable_unavailable,
+        TeleCareAvailable_available,
+    }
+}

@@ -1,0 +1,6 @@
+namespace DORVINIX.SAT.FittingHIDBInterfaces.Generated {
+    public enum TTelecoilAvailable {
+        TelecoilAvailable_none,
+        TelecoilAvailable_exists,
+    }
+}

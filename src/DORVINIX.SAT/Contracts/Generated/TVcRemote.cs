@@ -1,0 +1,6 @@
+namespace DORVINIX.SAT.FittingHIDBInterfaces.Generated {
+    public enum TVcRemote {
+        VcRemote_noVC,
+        VcRemote_remoteVC,
+    }
+}

@@ -1,0 +1,6 @@
+namespace DORVINIX.SAT.FittingHIDBInterfaces.Generated {
+    public enum TWlsPhone {
+        WlsPhone_none,
+        WlsPhone_exists,
+    }
+}
