@@ -97,7 +97,15 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
 
         public override TPricePoint? PricePoint
         {
-            get { return (TPricePoint) GetValue(HwCapHiTypePartName.PricePoint.ToString()); }
+            get
+            {
+                TPricePoint pricePoint;
+                if (!_pricePointMap.TryGetValue(GetValue(HwCapHiTypePartName.PricePoint.ToString()), out pricePoint))
+                {
+                    return null;
+                }
+                return pricePoint;
+            }
         }
 
         /// <see cref="IHITypeDecoder.ToHiTypeWithOutReceiver"/>
