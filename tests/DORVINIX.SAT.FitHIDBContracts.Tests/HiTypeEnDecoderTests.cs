@@ -101,6 +101,16 @@ namespace DORVINIX.SAT.FitHIDBContracts.Tests
         }
 
         [Fact]
+        public void HwCapValueWiderThanItsPartStaysInsideIt()
+        {
+            // SpecialDevice_ClusterDevelopement (-1) fills SpecialDevice's 4 bits (28-31) and no bit outside the parts.
+            var encoder = HiTypeEnDecoderFactory.CreateEncoder(Caps((capHiTypeFormat, 1),
+                (capSpecialDevice, (long)TSpecialDevice.SpecialDevice_ClusterDevelopement), (capPricePoint, (long)TPricePoint.PricePoint_PP700)));
+
+            Assert.Equal(0xFUL << 28 | 1UL << 32 | 1UL << 46, encoder.ToHiType());
+        }
+
+        [Fact]
         public void HwCapEncodingOfAPricePointOutsideTheMapThrows()
         {
             var encoder = HiTypeEnDecoderFactory.CreateEncoder(Caps((capHiTypeFormat, 1), (capPricePoint, 250)));

@@ -171,7 +171,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider {
         internal static ulong SetValueMask(ulong completeValue, ulong capValue, int start, int length)
         {
             var mask = GetMask(start, length);
-            var shiftedValue = capValue << start;
+            var shiftedValue = (capValue << start) & mask;
             completeValue &= ~mask;
             completeValue |= shiftedValue;
             return completeValue;
