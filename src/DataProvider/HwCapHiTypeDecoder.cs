@@ -108,7 +108,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             }
         }
 
-        /// <see cref="IHITypeDecoder.ToHiTypeWithOutReceiver"/>
+        /// <see cref="Interfaces.IHiTypeEncoder.ToHiTypeWithOutReceiver"/>
         public override ulong ToHiTypeWithOutReceiver()
         {
             return ToHiType();
@@ -145,7 +145,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                 new NamedBits
                     {
-                        Name = HwCapHiTypeDecoder.HwCapHiTypePartName.IteShell.ToString(),
+                        Name = HwCapHiTypePartName.IteShell.ToString(),
                         Length = 3,
                         Capabilities = new[]
                                            {
@@ -177,7 +177,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                 new NamedBits
                     {
-                        Name = HwCapHiTypeDecoder.HwCapHiTypePartName.AmpClass.ToString(),
+                        Name = HwCapHiTypePartName.AmpClass.ToString(),
                         Length = 6,
                         Capabilities = new[]
                                            {
@@ -193,7 +193,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                 new NamedBits
                     {
-                        Name = HwCapHiTypeDecoder.HwCapHiTypePartName.UserControl.ToString(),
+                        Name = HwCapHiTypePartName.UserControl.ToString(),
                         Length = 3,
                         Capabilities = new[]
                                            {
@@ -209,7 +209,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                 new NamedBits
                     {
-                        Name = HwCapHiTypeDecoder.HwCapHiTypePartName.DirMicAvailable.ToString(),
+                        Name = HwCapHiTypePartName.DirMicAvailable.ToString(),
                         Length = 1,
                         Capabilities = new[]
                                            {
@@ -241,7 +241,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                 new NamedBits
                     {
-                        Name = HwCapHiTypeDecoder.HwCapHiTypePartName.WLSConnectivity.ToString(),
+                        Name = HwCapHiTypePartName.WLSConnectivity.ToString(),
                         Length = 3,
                         Capabilities = new[]
                                            {
@@ -257,7 +257,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                 new NamedBits
                     {
-                        Name = HwCapHiTypeDecoder.HwCapHiTypePartName.Audioshoe.ToString(),
+                        Name = HwCapHiTypePartName.Audioshoe.ToString(),
                         Length = 1,
                         Capabilities = new[]
                                            {
@@ -273,7 +273,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                 new NamedBits
                     {
-                        Name = HwCapHiTypeDecoder.HwCapHiTypePartName.VcLocal.ToString(),
+                        Name = HwCapHiTypePartName.VcLocal.ToString(),
                         Length = 2,
                         Capabilities = new[]
                                            {
@@ -289,7 +289,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                 new NamedBits
                     {
-                        Name = HwCapHiTypeDecoder.HwCapHiTypePartName.SpecialDevice.ToString(),
+                        Name = HwCapHiTypePartName.SpecialDevice.ToString(),
                         Length = 4,
                         Capabilities = new[]
                                            {
@@ -305,7 +305,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                 new NamedBits
                     {
-                        Name = HwCapHiTypeDecoder.HwCapHiTypePartName.PricePoint.ToString(),
+                        Name = HwCapHiTypePartName.PricePoint.ToString(),
                         Length = 4,
                         Capabilities = new[]
                                            {
@@ -323,7 +323,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             mapping.Add(
                new NamedBits
                {
-                   Name = HwCapHiTypeDecoder.HwCapHiTypePartName.BrandID.ToString(),
+                   Name = HwCapHiTypePartName.BrandID.ToString(),
                    Length = 8,
                    Capabilities = new[]
                                            {

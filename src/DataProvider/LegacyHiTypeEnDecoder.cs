@@ -1,5 +1,3 @@
-using DORVINIX.SAT.FitHIDBContracts.DataProvider;
-using DORVINIX.SAT.FitHIDBContracts.Interfaces;
 using DORVINIX.SAT.FittingHIDBInterfaces.Generated;
 using System.Collections.Generic;
 using System.Linq;
@@ -72,7 +70,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
         public uint FamilyNo
         {
             get { return (uint)(GetValue(LegacyHiTypePartName.FamilyNo.ToString())); }
-            set { SetValue(LegacyHiTypePartName.FamilyNo.ToString(), (uint)value); }
+            set { SetValue(LegacyHiTypePartName.FamilyNo.ToString(), value); }
         }
 
         public override TIteShell Shell
@@ -155,8 +153,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
 
         private ulong GetHICategorySpecialDevice(NamedBits namedBits, TCapabilities capability)
         {
-            string name = namedBits.Name;
-            ulong actualValue = GetValue(name);
+            ulong actualValue = GetValue(namedBits.Name);
             switch (capability)
             {
                 case TCapabilities.capHICategory: return actualValue == 0 ? 0U : 2U; //HICategory.RIC

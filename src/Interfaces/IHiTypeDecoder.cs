@@ -1,4 +1,3 @@
-using DORVINIX.SAT.FitHIDBContracts.Interfaces;
 using DORVINIX.SAT.FittingHIDBInterfaces.Generated;
 
 namespace DORVINIX.SAT.FitHIDBContracts.Interfaces

@@ -1,7 +1,7 @@
 namespace DORVINIX.SAT.FitHIDBContracts.Interfaces
 {
     /// <summary>
-    /// state for coding the hitype is the HiType, which is an UInt64 (or uint256 in Solidity)
+    /// state for coding the hitype is the HiType, which is an UInt64
     /// the decoder works with an HiTypeEncoding, which is created when an HiType is passed in
     /// this means the a copy of the HiType is stored on which all manipulations are performed
     /// </summary>
