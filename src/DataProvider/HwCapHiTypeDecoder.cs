@@ -364,7 +364,7 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             var isRic = GetIsRic((THICategory)GetCapabilityValue(TCapabilities.capHICategory),
                                  (TSpecialDevice)GetCapabilityValue(TCapabilities.capSpecialDevice));
             return isRic
-                       ? 1UL
+                       ? (ulong)TAmplificationClass.AmplificationClass_amplification_irrelevant
                        : GetCapabilityValue(capability);
         }
 

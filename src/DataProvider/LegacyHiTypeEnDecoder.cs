@@ -139,13 +139,13 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
                 new NamedBits() { Name=LegacyHiTypePartName.DirMicAvailable.ToString(), Length = 1, Capabilities = new TCapabilities[] { TCapabilities.capDirMicAvailable}, CapabilityValuesFunc = GetEnumValuesFunc,
                     Description="DirMic flag is defined by capability", ToValue = (caps) => GetCapabilityValue(caps.First())},
                 new NamedBits() { Name=LegacyHiTypePartName.VcLocal.ToString(), Length = 1, Capabilities = new TCapabilities[] { TCapabilities.capVcLocal}, CapabilityValuesFunc = GetEnumValuesFunc,
-                    Description="VcLocal flag is defined by capability, if not noVC", ToValue = (caps) => (GetCapabilityValue(caps.First()) == 0 ? 0U : 1U)},
+                    Description="VcLocal flag is defined by capability, if not noVC", ToValue = (caps) => (GetCapabilityValue(caps.First()) == (ulong)TVcLocal.VcLocal_noVC ? 0U : 1U)},
                 new NamedBits() { Name=LegacyHiTypePartName.TelecoilAvailable.ToString(), Length = 1, Capabilities = new TCapabilities[] { TCapabilities.capTelecoilAvailable},CapabilityValuesFunc = GetEnumValuesFunc,
                     Description="Telecoil flag is defined by capability", ToValue = (caps) => GetCapabilityValue(caps.First())},
                 new NamedBits() { Name=LegacyHiTypePartName.AudioshoeAvailable.ToString(), Length = 1, Capabilities = new TCapabilities[] { TCapabilities.capAudioshoeAvailable}, CapabilityValuesFunc = GetEnumValuesFunc,
                     Description="Audioshoe flag is defined by capability", ToValue = (caps) => GetCapabilityValue(caps.First())},
                 new NamedBits() { Name=LegacyHiTypePartName.ProgramControlLocal.ToString(), Length = 1, Capabilities = new TCapabilities[] { TCapabilities.capProgramControlLocal}, CapabilityValuesFunc = GetEnumValuesFunc,
-                    Description="ProgramControl flag is defined by capability, if not none", ToValue = (caps) => (GetCapabilityValue(caps.First()) == 0 ? 0U : 1U)},
+                    Description="ProgramControl flag is defined by capability, if not none", ToValue = (caps) => (GetCapabilityValue(caps.First()) == (ulong)TProgramControlLocal.ProgramControlLocal_none ? 0U : 1U)},
             };
 
             SetHITypePartMapping(list);
@@ -156,12 +156,12 @@ namespace DORVINIX.SAT.FitHIDBContracts.DataProvider
             ulong actualValue = GetValue(namedBits.Name);
             switch (capability)
             {
-                case TCapabilities.capHICategory: return actualValue == 0 ? 0U : 2U; //HICategory.RIC
+                case TCapabilities.capHICategory: return actualValue == 0 ? 0U : (ulong)THICategory.HICategory_RIC;
                 case TCapabilities.capSpecialDevice: return actualValue == 0 ? 0U : 1U; //SpecialDevice.CrossSender
             }
             return 0U;
         }
 
-        private bool IsRicHI => (GetCapabilityValue(TCapabilities.capHICategory) == 2U) && (GetCapabilityValue(TCapabilities.capSpecialDevice) != 2U);
+        private bool IsRicHI => (GetCapabilityValue(TCapabilities.capHICategory) == (ulong)THICategory.HICategory_RIC) && (GetCapabilityValue(TCapabilities.capSpecialDevice) != (ulong)TSpecialDevice.SpecialDevice_CrosSender);
     }
 }
